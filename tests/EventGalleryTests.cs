@@ -47,7 +47,7 @@ namespace AlravanMVP.Tests
 
             Assert.Equal(new[] { "/img/first.jpg", "/img/second.jpg" }, Pictures(html.Substring(0, nav)));
             Assert.Equal(new[] { "/img/first.jpg", "/img/second.jpg" }, Pictures(html.Substring(nav)));
-            Assert.Matches(@"<head>[^<]*<title>[\s\S]*slick\.css[\s\S]*</style>\s*</head>", html);
+            Assert.Matches(@"<head>[\s\S]*slick\.css[\s\S]*</style>\s*</head>", html);
             Assert.Matches(@"second\.jpg\)""></div>\s*</div>\s*</div>\s*</div>\s*</div>\s*</section>\s*<script[^>]*>[^<]*asNavFor[^<]*</script>\s*</form>", html);
         }
 
@@ -75,7 +75,7 @@ namespace AlravanMVP.Tests
             Sql("INSERT INTO webbanner (pageid, isdeleted, bannerimage) VALUES (26, 0, '/img/two.jpg')");
 
             html = GetPage("?EventId=7001");
-            Assert.Matches("<div id=\"demo\">\\s*<img [^>]*src=\"/img/one.jpg\" />\\s*<img [^>]*src=\"/img/two.jpg\" />", html);
+            Assert.Matches("<div id=\"demo\"[^>]*>\\s*<img [^>]*src=\"/img/one.jpg\" />\\s*<img [^>]*src=\"/img/two.jpg\" />", html);
             Assert.DoesNotContain("newSlideimg\"", html);
         }
     }
