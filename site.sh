@@ -15,7 +15,7 @@ until pg_isready -q -h localhost; do sleep 1; done
 db() { runuser -u postgres -- psql -v ON_ERROR_STOP=1 -tAc "$1"; }
 [ "$(db "SELECT 1 FROM pg_roles WHERE rolname = 'alravan'")" = 1 ] || db "CREATE ROLE alravan LOGIN PASSWORD 'alravan'"
 [ "$(db "SELECT 1 FROM pg_database WHERE datname = 'alravan'")" = 1 ] || db "CREATE DATABASE alravan OWNER alravan"
-PGPASSWORD=alravan psql -q -h localhost -U alravan -d alravan -v ON_ERROR_STOP=1 -f schema.sql
+PGPASSWORD=alravan PGOPTIONS="-c client_min_messages=warning" psql -q -h localhost -U alravan -d alravan -v ON_ERROR_STOP=1 -f schema.sql
 
 stop()
 {
