@@ -26,7 +26,7 @@ public class UI_Pages_Event_Gallery : System.Web.UI.Page, System.Web.SessionStat
         int Index01;
         string s1;
         s1 = Convert.ToString(string.IsNullOrEmpty(Request.QueryString["EventId"]) ? "0" : Request.QueryString["EventId"]);
-        Index01 = Convert.ToInt32(s1);
+        int.TryParse(s1, out Index01);
         // One table feeds both repeaters, so the slider and the thumbnail row list the same
         // pictures in the same order.
         DataTable dt =ObjComm.GetGallery(Index01);

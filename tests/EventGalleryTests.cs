@@ -52,12 +52,15 @@ namespace AlravanMVP.Tests
         }
 
         [Fact]
-        public void MissingEventIdShowsAnEmptyGallery()
+        public void MissingOrNonNumericEventIdShowsAnEmptyGallery()
         {
-            string html = GetPage("");
+            foreach (string query in new[] { "", "?EventId=abc" })
+            {
+                string html = GetPage(query);
 
-            Assert.Contains("<div class=\"slider-for\">", html);
-            Assert.Empty(Pictures(html));
+                Assert.Contains("<div class=\"slider-for\">", html);
+                Assert.Empty(Pictures(html));
+            }
         }
 
         [Fact]
