@@ -23,13 +23,11 @@ public class UI_Pages_Event_Gallery : System.Web.UI.Page, System.Web.SessionStat
     }
     protected void btnpopup()
     {
-        int Index01;
-        string s1;
-        s1 = Convert.ToString(string.IsNullOrEmpty(Request.QueryString["EventId"]) ? "0" : Request.QueryString["EventId"]);
-        int.TryParse(s1, out Index01);
+        int EventId;
+        int.TryParse(string.IsNullOrEmpty(Request.QueryString["EventId"]) ? "0" : Request.QueryString["EventId"], out EventId);
         // One table feeds both repeaters, so the slider and the thumbnail row list the same
         // pictures in the same order.
-        DataTable dt =ObjComm.GetGallery(Index01);
+        DataTable dt =ObjComm.GetGallery(EventId);
         rptimageView.DataSource = dt;
         rptimageView.DataBind();
         rptthumbView.DataSource = dt;
