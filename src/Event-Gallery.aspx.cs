@@ -18,10 +18,10 @@ public class UI_Pages_Event_Gallery : System.Web.UI.Page, System.Web.SessionStat
     CommonFunctions ObjComm = new CommonFunctions(new DataAccess("DBServer", "DBCredential"));
     protected void Page_Load(object sender, EventArgs e)
     {
-        btnpopup();
+        FillGallery();
         FillBanner();
     }
-    protected void btnpopup()
+    protected void FillGallery()
     {
         int EventId;
         int.TryParse(string.IsNullOrEmpty(Request.QueryString["EventId"]) ? "0" : Request.QueryString["EventId"], out EventId);

@@ -113,7 +113,7 @@ namespace ASP {
             
             @__ctrl = new System.Web.UI.WebControls.Repeater();
             
-            // The field is set here so that btnpopup in the code-behind can bind this repeater
+            // The field is set here so that FillGallery in the code-behind can bind this repeater
             // later in the request.
             this.rptimageView = @__ctrl;
             
