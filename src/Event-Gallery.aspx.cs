@@ -24,7 +24,7 @@ public class UI_Pages_Event_Gallery : System.Web.UI.Page, System.Web.SessionStat
     protected void FillGallery()
     {
         int EventId;
-        int.TryParse(string.IsNullOrEmpty(Request.QueryString["EventId"]) ? "0" : Request.QueryString["EventId"], out EventId);
+        int.TryParse(Request.QueryString["EventId"], out EventId);
         // One table feeds both repeaters, so the slider and the thumbnail row list the same
         // pictures in the same order.
         DataTable dt =ObjComm.GetGallery(EventId);
